@@ -1,0 +1,406 @@
+namespace SmapiTest1
+{
+	using System;
+	using System.ComponentModel;
+	using System.Runtime.CompilerServices;
+	using System.Windows.Forms;
+	using Microsoft.VisualBasic.CompilerServices;
+
+	public partial class Form1 : Form
+	{
+		private Button _Button1;
+
+		private TextBox _TextBox1;
+
+		private Label _Volume1;
+
+		private Label _Label2;
+
+		private ListBox _ListBox1;
+
+		private WizzSapiDll.sapiApplication _sapiApp;
+
+		private Label _Label1;
+
+		private Label _LblStatus;
+
+		private Label _Label3;
+
+		private Label _Volume2;
+
+		private System.ComponentModel.IContainer components;
+
+		internal virtual Label Label1
+		{
+			get
+			{
+				return this._Label1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Label1 != null)
+				{
+				}
+				this._Label1 = value;
+				if (this._Label1 != null)
+				{
+				}
+			}
+		}
+
+		internal virtual Label Label3
+		{
+			get
+			{
+				return this._Label3;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Label3 != null)
+				{
+				}
+				this._Label3 = value;
+				if (this._Label3 != null)
+				{
+				}
+			}
+		}
+
+		internal virtual Label LblStatus
+		{
+			get
+			{
+				return this._LblStatus;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._LblStatus != null)
+				{
+				}
+				this._LblStatus = value;
+				if (this._LblStatus != null)
+				{
+				}
+			}
+		}
+
+		internal virtual Label Volume2
+		{
+			get
+			{
+				return this._Volume2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Volume2 != null)
+				{
+				}
+				this._Volume2 = value;
+				if (this._Volume2 != null)
+				{
+				}
+			}
+		}
+
+		private WizzSapiDll.sapiApplication sapiApp
+		{
+			get
+			{
+				return this._sapiApp;
+			}
+		}
+
+		internal virtual Label Volume1
+		{
+			get
+			{
+				return this._Volume1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Volume1 != null)
+				{
+				}
+				this._Volume1 = value;
+				if (this._Volume1 != null)
+				{
+				}
+			}
+		}
+
+		internal virtual Button Button1
+		{
+			get
+			{
+				return this._Button1;
+			}
+			// Moves the Click handler to the new button so that only the current one triggers the
+			// toggle.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Button1 != null)
+				{
+					this._Button1.Click -= new EventHandler(this.Button1_Click);
+				}
+				this._Button1 = value;
+				if (this._Button1 != null)
+				{
+					this._Button1.Click += new EventHandler(this.Button1_Click);
+				}
+			}
+		}
+
+		[STAThread]
+		public static void Main()
+		{
+			Application.Run(new Form1());
+			return;
+		}
+
+		internal virtual TextBox TextBox1
+		{
+			get
+			{
+				return this._TextBox1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._TextBox1 != null)
+				{
+				}
+				this._TextBox1 = value;
+				if (this._TextBox1 != null)
+				{
+				}
+			}
+		}
+
+		internal virtual ListBox ListBox1
+		{
+			get
+			{
+				return this._ListBox1;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._ListBox1 != null)
+				{
+				}
+				this._ListBox1 = value;
+				if (this._ListBox1 != null)
+				{
+				}
+			}
+		}
+
+		internal virtual Label Label2
+		{
+			get
+			{
+				return this._Label2;
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._Label2 != null)
+				{
+				}
+				this._Label2 = value;
+				if (this._Label2 != null)
+				{
+				}
+			}
+		}
+
+		public Form1()
+		{
+			this.Load += new EventHandler(this.Form1_Load);
+			this.InitializeComponent();
+			return;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (this.components != null)
+				{
+					this.components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+			return;
+		}
+
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			// The engine object is created on Load, so sapiApp is null until the form has loaded.
+			this._sapiApp = new WizzSapiDll.sapiApplicationClass();
+			return;
+		}
+
+		private void Button1_Click(object sender, EventArgs e)
+		{
+			int num1;
+			Button button1 = this.Button1;
+			// The button caption doubles as the microphone state; the compare is exact and
+			// case-sensitive, so changing the text in the designer breaks the toggle.
+			if (Operators.CompareString(button1.Text, "Mic On", false) == 0)
+			{
+				// Commands are registered and recognition starts only when EngineActivate returns
+				// 0; on any other value the caption stays "Mic On" and nothing is set up.
+				num1 = this.sapiApp.EngineActivate();
+				if (num1 == 0)
+				{
+					// Every switch-on calls set 0 again, which adds "main" and "free" a second
+					// time to the same sapiCommandLists.
+					this.FillUpCommands(0);
+					this.FillUpCommands(1);
+					this.sapiApp.RecognitionStart(false, "");
+					button1.Text = "Mic Off";
+				}
+			}
+			else
+			{
+				// Recognition is stopped before the engine is deactivated, the reverse of the
+				// start order.
+				this.sapiApp.RecognitionStop();
+				this.sapiApp.EngineDeactivate();
+				button1.Text = "Mic On";
+			}
+		}
+
+		/// <summary>
+		/// Set 0 only registers the two grammars; it must run before set 1 or 2, which look up
+		/// "main" and "free" by name and toggle them.
+		/// </summary>
+		private void FillUpCommands(int nset)
+		{
+			WizzSapiDll.sapiCommandList commandList;
+			ListBox.ObjectCollection items;
+			switch (nset)
+			{
+				case 0:
+					commandList = this.sapiApp.sapiCommandLists.AddCommandList("main", false);
+					commandList.AddCommand("Begin dictation", "");
+					commandList.AddCommand("Turn microphone off", "");
+					commandList = this.sapiApp.sapiCommandLists.AddCommandList("free", false);
+					commandList.AddCommand("Stop dictation", "");
+					commandList.AddCommand("Insert time", "");
+					commandList.AddCommand("Insert date", "");
+					break;
+				// Set 1 is command mode: only "main" listens and the list box shows its two
+				// phrases.
+				case 1:
+					items = this.ListBox1.Items;
+					items.Clear();
+					items.Add("Begin dictation");
+					items.Add("Turn microphone off");
+					this.sapiApp.sapiCommandLists.get_sapiCommandList("main").IsActive = true;
+					this.sapiApp.sapiCommandLists.get_sapiCommandList("free").IsActive = false;
+					break;
+				// Any value other than 0 or 1 selects dictation mode: only "free" listens.
+				default:
+					items = this.ListBox1.Items;
+					items.Clear();
+					items.Add("Stop dictation");
+					items.Add("Insert time");
+					items.Add("Insert date");
+					this.sapiApp.sapiCommandLists.get_sapiCommandList("main").IsActive = false;
+					this.sapiApp.sapiCommandLists.get_sapiCommandList("free").IsActive = true;
+					break;
+			}
+			return;
+		}
+
+		private void sapiApp_MicrophoneVolume(int Volume, string ColorSection)
+		{
+			Label volume2 = this.Volume2;
+			// Volume2 acts as a cover hiding the unlit part of the meter; as Volume rises it
+			// shrinks from the left. For Volume 30 the cover is 72 wide and starts 31 pixels right
+			// of Volume1. checked makes a result outside the int range throw rather than wrap.
+			volume2.Width = checked(102 - Volume);
+			volume2.Left = checked(this.Volume1.Left + 1 + Volume);
+		}
+
+		private void sapiApp_RecognizedCommand(string txtCommand, string CommandListName)
+		{
+			this.LblStatus.Text = txtCommand;
+			if (Operators.CompareString(CommandListName, "main", false) == 0)
+			{
+				// Recognition is stopped before the grammars are switched and restarted with true,
+				// so the engine runs in dictation mode with only "free" active.
+				if (Operators.CompareString(txtCommand, "Begin dictation", false) == 0)
+				{
+					this.sapiApp.RecognitionStop();
+					this.FillUpCommands(2);
+					this.sapiApp.RecognitionStart(true, "");
+				}
+				else if (Operators.CompareString(txtCommand, "Turn microphone off", false) == 0)
+				{
+					// Going through the button keeps its caption and the engine state in step,
+					// exactly as a manual click would.
+					this.Button1.PerformClick();
+				}
+			}
+			// This is a separate if rather than else, but a command comes from one list only, so
+			// at most one branch runs.
+			if (Operators.CompareString(CommandListName, "free", false) == 0)
+			{
+				if (Operators.CompareString(txtCommand, "Stop dictation", false) == 0)
+				{
+					// Reverses the "Begin dictation" sequence: stop, reactivate "main", then
+					// restart with false for command mode.
+					this.sapiApp.RecognitionStop();
+					this.FillUpCommands(1);
+					this.sapiApp.RecognitionStart(false, "");
+				}
+				else if (Operators.CompareString(txtCommand, "Insert time", false) == 0)
+				{
+					// The trailing space keeps the inserted time apart from the next dictated
+					// word; "t" and "d" follow the current culture's short formats.
+					this.TextBox1.Text = this.TextBox1.Text + DateTime.Now.ToString("t") + " ";
+				}
+				else if (Operators.CompareString(txtCommand, "Insert date", false) == 0)
+				{
+					this.TextBox1.Text = this.TextBox1.Text + DateTime.Now.ToString("d") + " ";
+				}
+			}
+		}
+
+		private void sapiApp_RecognizedText(string txtWord, int WordId, bool EndOfGroup)
+		{
+			this.LblStatus.Text = txtWord;
+			// Words are appended without a separator, so any spacing comes from txtWord itself.
+			this.TextBox1.Text = this.TextBox1.Text + txtWord;
+		}
+
+		private void sapiApp_EngineState(int MessageNumber, string MessageDescription)
+		{
+			this.LblStatus.Text = MessageDescription + " (" + MessageNumber.ToString() + ")";
+		}
+
+		private void sapiApp_SessionInterference(int MessageNumber, string MessageDescription)
+		{
+			this.LblStatus.Text = MessageDescription + " (" + MessageNumber.ToString() + ")";
+		}
+
+		private void sapiApp_SessionStatus(int MessageNumber, string MessageDescription)
+		{
+			this.LblStatus.Text = MessageDescription + " (" + MessageNumber.ToString() + ")";
+		}
+
+		private void sapiApp_RecognizedError(int MessageNumber, string MessageDescription)
+		{
+			this.LblStatus.Text = "ERROR: " + MessageDescription + " (" + MessageNumber.ToString() + ")";
+		}
+	}
+}
