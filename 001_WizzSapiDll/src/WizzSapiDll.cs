@@ -5,12 +5,82 @@ using System.Runtime.CompilerServices;
 
 namespace WizzSapiDll {
     /// <summary>
-    /// This interface declares no members, so a command list returned by AddCommandList or the
-    /// indexer can only be held or passed on through this binding. Any member added here must
-    /// follow the component's own slot order.
+    /// A command list returned by AddCommandList or the indexer: AddCommand adds a phrase to it,
+    /// and IsActive decides whether it listens. Any member added here must follow the component's
+    /// own slot order.
     /// </summary>
     [ComImport, Guid("195CBF6F-40C3-4CBE-8D6F-93CE8B005C26"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface sapiCommandList {
+        [DispId(1745027072)]
+        bool IsActive {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027072)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027072)]
+            [param: In]
+            set;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809345)]
+        int AddCommand([In, MarshalAs(UnmanagedType.BStr)] string CommandText, [In, MarshalAs(UnmanagedType.BStr)] string CommandKey);
+    }
+
+    public delegate void sapiApplication_MicrophoneVolumeEventHandler(int Volume, string ColorSection);
+    public delegate void sapiApplication_RecognizedCommandEventHandler(string txtCommand, string CommandListName);
+    public delegate void sapiApplication_RecognizedTextEventHandler(string txtWord, int WordId, bool EndOfGroup);
+    public delegate void sapiApplication_EngineStateEventHandler(int MessageNumber, string MessageDescription);
+    public delegate void sapiApplication_SessionInterferenceEventHandler(int MessageNumber, string MessageDescription);
+    public delegate void sapiApplication_SessionStatusEventHandler(int MessageNumber, string MessageDescription);
+    public delegate void sapiApplication_RecognizedErrorEventHandler(int MessageNumber, string MessageDescription);
+
+    /// <summary>
+    /// The component's application object: it holds the command lists, switches the engine on
+    /// and off, starts and stops recognition, and reports what it hears through its events. The
+    /// int results are 0 on success.
+    /// </summary>
+    [ComImport, Guid("5B4E2C1A-7F63-4D0B-9A8E-3C6D1F2E4B70"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
+    public interface sapiApplication {
+        [DispId(1745027072)]
+        sapiCommandLists sapiCommandLists {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027072)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809345)]
+        int EngineActivate();
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809346)]
+        int EngineDeactivate();
+
+        /// <summary>
+        /// IsDictation true starts dictation, false listens for the active command lists only.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809347)]
+        int RecognitionStart([In] bool IsDictation, [In, MarshalAs(UnmanagedType.BStr)] string GrammarName);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809348)]
+        int RecognitionStop();
+
+        [DispId(1)]
+        event sapiApplication_MicrophoneVolumeEventHandler MicrophoneVolume;
+
+        [DispId(2)]
+        event sapiApplication_RecognizedCommandEventHandler RecognizedCommand;
+
+        [DispId(3)]
+        event sapiApplication_RecognizedTextEventHandler RecognizedText;
+
+        [DispId(4)]
+        event sapiApplication_EngineStateEventHandler EngineState;
+
+        [DispId(5)]
+        event sapiApplication_SessionInterferenceEventHandler SessionInterference;
+
+        [DispId(6)]
+        event sapiApplication_SessionStatusEventHandler SessionStatus;
+
+        [DispId(7)]
+        event sapiApplication_RecognizedErrorEventHandler RecognizedError;
     }
 
     /// <summary>

@@ -304,8 +304,8 @@ namespace SmapiTest1
 					items.Clear();
 					items.Add("Begin dictation");
 					items.Add("Turn microphone off");
-					this.sapiApp.sapiCommandLists.get_sapiCommandList("main").IsActive = true;
-					this.sapiApp.sapiCommandLists.get_sapiCommandList("free").IsActive = false;
+					this.sapiApp.sapiCommandLists["main"].IsActive = true;
+					this.sapiApp.sapiCommandLists["free"].IsActive = false;
 					break;
 				// Any value other than 0 or 1 selects dictation mode: only "free" listens.
 				default:
@@ -314,8 +314,8 @@ namespace SmapiTest1
 					items.Add("Stop dictation");
 					items.Add("Insert time");
 					items.Add("Insert date");
-					this.sapiApp.sapiCommandLists.get_sapiCommandList("main").IsActive = false;
-					this.sapiApp.sapiCommandLists.get_sapiCommandList("free").IsActive = true;
+					this.sapiApp.sapiCommandLists["main"].IsActive = false;
+					this.sapiApp.sapiCommandLists["free"].IsActive = true;
 					break;
 			}
 			return;
