@@ -112,6 +112,32 @@ namespace SmapiTest1
 			{
 				return this._sapiApp;
 			}
+			// Moves the seven event handlers to the new object, as the Button1 setter does for Click.
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			set
+			{
+				if (this._sapiApp != null)
+				{
+					this._sapiApp.MicrophoneVolume -= new WizzSapiDll.sapiApplication_MicrophoneVolumeEventHandler(this.sapiApp_MicrophoneVolume);
+					this._sapiApp.RecognizedCommand -= new WizzSapiDll.sapiApplication_RecognizedCommandEventHandler(this.sapiApp_RecognizedCommand);
+					this._sapiApp.RecognizedText -= new WizzSapiDll.sapiApplication_RecognizedTextEventHandler(this.sapiApp_RecognizedText);
+					this._sapiApp.EngineState -= new WizzSapiDll.sapiApplication_EngineStateEventHandler(this.sapiApp_EngineState);
+					this._sapiApp.SessionInterference -= new WizzSapiDll.sapiApplication_SessionInterferenceEventHandler(this.sapiApp_SessionInterference);
+					this._sapiApp.SessionStatus -= new WizzSapiDll.sapiApplication_SessionStatusEventHandler(this.sapiApp_SessionStatus);
+					this._sapiApp.RecognizedError -= new WizzSapiDll.sapiApplication_RecognizedErrorEventHandler(this.sapiApp_RecognizedError);
+				}
+				this._sapiApp = value;
+				if (this._sapiApp != null)
+				{
+					this._sapiApp.MicrophoneVolume += new WizzSapiDll.sapiApplication_MicrophoneVolumeEventHandler(this.sapiApp_MicrophoneVolume);
+					this._sapiApp.RecognizedCommand += new WizzSapiDll.sapiApplication_RecognizedCommandEventHandler(this.sapiApp_RecognizedCommand);
+					this._sapiApp.RecognizedText += new WizzSapiDll.sapiApplication_RecognizedTextEventHandler(this.sapiApp_RecognizedText);
+					this._sapiApp.EngineState += new WizzSapiDll.sapiApplication_EngineStateEventHandler(this.sapiApp_EngineState);
+					this._sapiApp.SessionInterference += new WizzSapiDll.sapiApplication_SessionInterferenceEventHandler(this.sapiApp_SessionInterference);
+					this._sapiApp.SessionStatus += new WizzSapiDll.sapiApplication_SessionStatusEventHandler(this.sapiApp_SessionStatus);
+					this._sapiApp.RecognizedError += new WizzSapiDll.sapiApplication_RecognizedErrorEventHandler(this.sapiApp_RecognizedError);
+				}
+			}
 		}
 
 		internal virtual Label Volume1
@@ -243,7 +269,7 @@ namespace SmapiTest1
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			// The engine object is created on Load, so sapiApp is null until the form has loaded.
-			this._sapiApp = new WizzSapiDll.sapiApplicationClass();
+			this.sapiApp = new WizzSapiDll.sapiApplicationClass();
 			return;
 		}
 
