@@ -33,15 +33,43 @@ namespace WizzSapiDll {
     public delegate void sapiApplication_RecognizedErrorEventHandler(int MessageNumber, string MessageDescription);
 
     /// <summary>
-    /// The component's application object: it holds the command lists, switches the engine on
-    /// and off, starts and stops recognition, and reports what it hears through its events. The
-    /// int results are 0 on success.
+    /// The component's application object: it holds the command lists and hands on the engines,
+    /// lexicons, speakers and users; it switches the engine on and off, starts and stops
+    /// recognition, and reports what it hears through its events. The int results are 0 on success.
     /// </summary>
     [ComImport, Guid("5B4E2C1A-7F63-4D0B-9A8E-3C6D1F2E4B70"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface sapiApplication {
         [DispId(1745027072)]
         sapiCommandLists sapiCommandLists {
             [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027072)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(1745027073)]
+        sapiEngines sapiEngines {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027073)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(1745027074)]
+        sapiLexicons sapiLexicons {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027074)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(1745027075)]
+        sapiSpeakers sapiSpeakers {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027075)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(1745027076)]
+        sapiUsers sapiUsers {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1745027076)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }

@@ -1,6 +1,7 @@
 // Stand-in for the COM speech-recognition component, which can't be had here (no COM, no
-// microphone). The program creates it as the component's own class; it keeps the command lists
-// and the engine's state, and recognizes typed lines: its microphone is the terminal.
+// microphone). The program creates it as the component's own class; it keeps the command lists,
+// engines, lexicons, speakers, users and the engine's state, and recognizes typed lines: its
+// microphone is the terminal.
 using System;
 using System.Threading;
 
@@ -13,6 +14,10 @@ namespace WizzSapiDll {
         public const int MsgNotRecognized = 31, MsgEngineAlreadyActive = 32, MsgEngineNotActive = 33;
 
         private readonly sapiCommandListsClass commandLists = new sapiCommandListsClass();
+        private readonly sapiEnginesClass engines = new sapiEnginesClass();
+        private readonly sapiLexiconsClass lexicons = new sapiLexiconsClass();
+        private readonly sapiSpeakersClass speakers = new sapiSpeakersClass();
+        private readonly sapiUsersClass users = new sapiUsersClass();
         private bool engineActive;
         private bool recognizing;
         private bool dictation;
@@ -49,6 +54,22 @@ namespace WizzSapiDll {
 
         public sapiCommandLists sapiCommandLists {
             get { return commandLists; }
+        }
+
+        public sapiEngines sapiEngines {
+            get { return engines; }
+        }
+
+        public sapiLexicons sapiLexicons {
+            get { return lexicons; }
+        }
+
+        public sapiSpeakers sapiSpeakers {
+            get { return speakers; }
+        }
+
+        public sapiUsers sapiUsers {
+            get { return users; }
         }
 
         public int EngineActivate() {
