@@ -324,7 +324,7 @@ namespace WizzSapiDll {
 
         /// <summary>
         /// The list name and the active flag are passed as a BSTR and a bool. The returned list
-        /// exposes no members through this binding.
+        /// takes its commands through AddCommand.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1610809345)]
         [return: MarshalAs(UnmanagedType.Interface)]

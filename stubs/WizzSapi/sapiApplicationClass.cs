@@ -8,10 +8,10 @@ using System.Threading;
 namespace WizzSapiDll {
     public class sapiApplicationClass : sapiApplication {
         // The stand-in's own message numbers, one for each kind of message.
-        public const int MsgEngineActivated = 1, MsgEngineDeactivated = 2;
-        public const int MsgListeningCommands = 11, MsgListeningDictation = 12, MsgNotListening = 13;
-        public const int MsgNothingHeard = 21;
-        public const int MsgNotRecognized = 31, MsgEngineAlreadyActive = 32, MsgEngineNotActive = 33;
+        private const int MsgEngineActivated = 1, MsgEngineDeactivated = 2;
+        private const int MsgListeningCommands = 11, MsgListeningDictation = 12, MsgNotListening = 13;
+        private const int MsgNothingHeard = 21;
+        private const int MsgNotRecognized = 31, MsgEngineAlreadyActive = 32, MsgEngineNotActive = 33;
 
         private readonly sapiCommandListsClass commandLists = new sapiCommandListsClass();
         private readonly sapiEnginesClass engines = new sapiEnginesClass();
