@@ -39,13 +39,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Label1 != null)
-				{
-				}
 				this._Label1 = value;
-				if (this._Label1 != null)
-				{
-				}
 			}
 		}
 
@@ -58,13 +52,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Label3 != null)
-				{
-				}
 				this._Label3 = value;
-				if (this._Label3 != null)
-				{
-				}
 			}
 		}
 
@@ -77,13 +65,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._LblStatus != null)
-				{
-				}
 				this._LblStatus = value;
-				if (this._LblStatus != null)
-				{
-				}
 			}
 		}
 
@@ -96,13 +78,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Volume2 != null)
-				{
-				}
 				this._Volume2 = value;
-				if (this._Volume2 != null)
-				{
-				}
 			}
 		}
 
@@ -149,13 +125,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Volume1 != null)
-				{
-				}
 				this._Volume1 = value;
-				if (this._Volume1 != null)
-				{
-				}
 			}
 		}
 
@@ -198,13 +168,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._TextBox1 != null)
-				{
-				}
 				this._TextBox1 = value;
-				if (this._TextBox1 != null)
-				{
-				}
 			}
 		}
 
@@ -217,13 +181,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._ListBox1 != null)
-				{
-				}
 				this._ListBox1 = value;
-				if (this._ListBox1 != null)
-				{
-				}
 			}
 		}
 
@@ -236,13 +194,7 @@ namespace SmapiTest1
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Label2 != null)
-				{
-				}
 				this._Label2 = value;
-				if (this._Label2 != null)
-				{
-				}
 			}
 		}
 
