@@ -156,7 +156,6 @@ namespace SmapiTest1
 		public static void Main()
 		{
 			Application.Run(new Form1());
-			return;
 		}
 
 		internal virtual TextBox TextBox1
@@ -202,7 +201,6 @@ namespace SmapiTest1
 		{
 			this.Load += new EventHandler(this.Form1_Load);
 			this.InitializeComponent();
-			return;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -215,19 +213,16 @@ namespace SmapiTest1
 				}
 			}
 			base.Dispose(disposing);
-			return;
 		}
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			// The engine object is created on Load, so sapiApp is null until the form has loaded.
 			this.sapiApp = new WizzSapiDll.sapiApplicationClass();
-			return;
 		}
 
 		private void Button1_Click(object sender, EventArgs e)
 		{
-			int num1;
 			Button button1 = this.Button1;
 			// The button caption doubles as the microphone state; the compare is exact and
 			// case-sensitive, so changing the text in the designer breaks the toggle.
@@ -235,8 +230,7 @@ namespace SmapiTest1
 			{
 				// Commands are registered and recognition starts only when EngineActivate returns
 				// 0; on any other value the caption stays "Mic On" and nothing is set up.
-				num1 = this.sapiApp.EngineActivate();
-				if (num1 == 0)
+				if (this.sapiApp.EngineActivate() == 0)
 				{
 					// Every switch-on calls set 0 again, which adds "main" and "free" a second
 					// time to the same sapiCommandLists.
@@ -296,7 +290,6 @@ namespace SmapiTest1
 					this.sapiApp.sapiCommandLists["free"].IsActive = true;
 					break;
 			}
-			return;
 		}
 
 		private void sapiApp_MicrophoneVolume(int Volume, string ColorSection)
