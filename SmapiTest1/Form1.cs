@@ -4,7 +4,6 @@ namespace SmapiTest1
 	using System.ComponentModel;
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;
-	using Microsoft.VisualBasic.CompilerServices;
 
 	public partial class Form1 : Form
 	{
@@ -226,7 +225,7 @@ namespace SmapiTest1
 			Button button1 = this.Button1;
 			// The button caption doubles as the microphone state; the compare is exact and
 			// case-sensitive, so changing the text in the designer breaks the toggle.
-			if (Operators.CompareString(button1.Text, "Mic On", false) == 0)
+			if (button1.Text == "Mic On")
 			{
 				// Commands are registered and recognition starts only when EngineActivate returns
 				// 0; on any other value the caption stays "Mic On" and nothing is set up.
@@ -305,17 +304,17 @@ namespace SmapiTest1
 		private void sapiApp_RecognizedCommand(string txtCommand, string CommandListName)
 		{
 			this.LblStatus.Text = txtCommand;
-			if (Operators.CompareString(CommandListName, "main", false) == 0)
+			if (CommandListName == "main")
 			{
 				// Recognition is stopped before the grammars are switched and restarted with true,
 				// so the engine runs in dictation mode with only "free" active.
-				if (Operators.CompareString(txtCommand, "Begin dictation", false) == 0)
+				if (txtCommand == "Begin dictation")
 				{
 					this.sapiApp.RecognitionStop();
 					this.FillUpCommands(2);
 					this.sapiApp.RecognitionStart(true, "");
 				}
-				else if (Operators.CompareString(txtCommand, "Turn microphone off", false) == 0)
+				else if (txtCommand == "Turn microphone off")
 				{
 					// Going through the button keeps its caption and the engine state in step,
 					// exactly as a manual click would.
@@ -324,9 +323,9 @@ namespace SmapiTest1
 			}
 			// This is a separate if rather than else, but a command comes from one list only, so
 			// at most one branch runs.
-			if (Operators.CompareString(CommandListName, "free", false) == 0)
+			if (CommandListName == "free")
 			{
-				if (Operators.CompareString(txtCommand, "Stop dictation", false) == 0)
+				if (txtCommand == "Stop dictation")
 				{
 					// Reverses the "Begin dictation" sequence: stop, reactivate "main", then
 					// restart with false for command mode.
@@ -334,13 +333,13 @@ namespace SmapiTest1
 					this.FillUpCommands(1);
 					this.sapiApp.RecognitionStart(false, "");
 				}
-				else if (Operators.CompareString(txtCommand, "Insert time", false) == 0)
+				else if (txtCommand == "Insert time")
 				{
 					// The trailing space keeps the inserted time apart from the next dictated
 					// word; "t" and "d" follow the current culture's short formats.
 					this.TextBox1.Text = this.TextBox1.Text + DateTime.Now.ToString("t") + " ";
 				}
-				else if (Operators.CompareString(txtCommand, "Insert date", false) == 0)
+				else if (txtCommand == "Insert date")
 				{
 					this.TextBox1.Text = this.TextBox1.Text + DateTime.Now.ToString("d") + " ";
 				}
